@@ -16,9 +16,10 @@ namespace UnityEngine
 	{
 		public string name;
 
+		// As in Unity, the object goes after the current frame.
 		public static void Destroy (Object obj)
 		{
-			if (obj is GameObject go) Host.Remove (go);
+			if (obj is GameObject go) Host.doomed.Add (go);
 		}
 
 		public static void DontDestroyOnLoad (Object target)
@@ -226,6 +227,7 @@ namespace UnityEngine
 	public static class Host
 	{
 		internal static readonly List<GameObject> objects = new List<GameObject> ();
+		internal static readonly List<GameObject> doomed = new List<GameObject> ();
 		internal static readonly List<(MonoBehaviour target, string method, double due)> invokes = new List<(MonoBehaviour, string, double)> ();
 		internal static double now;
 		internal static bool mouseUp, released;
@@ -244,6 +246,7 @@ namespace UnityEngine
 
 		public static void Frame ()
 		{
+			RemoveDoomed ();
 			now += 1.0 / FrameRate;
 			mouseUp = released;
 			released = false;
@@ -254,12 +257,19 @@ namespace UnityEngine
 			}
 			foreach (var behaviour in behaviours)
 				if (!behaviour.gameObject.destroyed) Call (behaviour, "Update");
-			foreach (var invoke in invokes.Where (i => i.due <= now).OrderBy (i => i.due).ToList ()) {
+			foreach (var invoke in invokes.Where (i => i.due <= now + 1e-6).OrderBy (i => i.due).ToList ()) {
 				invokes.Remove (invoke);
 				if (!invoke.target.gameObject.destroyed) Call (invoke.target, invoke.method);
 			}
 			DG.Tweening.DOTween.Step (1f / FrameRate);
 			mouseUp = false;
+			RemoveDoomed ();
+		}
+
+		static void RemoveDoomed ()
+		{
+			foreach (var go in doomed) Remove (go);
+			doomed.Clear ();
 		}
 
 		internal static bool Call (MonoBehaviour target, string method, object value = null)
