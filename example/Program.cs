@@ -148,17 +148,20 @@ public static class Program
 
 	static IEnumerable<string> Numbers (int count) => Enumerable.Range (1, count).Select (i => i.ToString ("00"));
 
-	// An object with its parts; every public Sprite and AudioClip field gets a blank placeholder
-	// (SEplay's clips are named after the field alone: sound01...).
+	// An object with its parts; before Awake, every public Sprite and AudioClip field gets a blank placeholder
+	// (SEplay's clips are named after the field alone: sound01...) and every public string field
+	// (Commonobjs' ad unit ID) a placeholder value named after its object and field.
 	static GameObject Make (string name, params Type[] parts)
 	{
 		var go = new GameObject (name);
 		foreach (var part in parts) {
-			var component = go.AddComponent (part);
-			foreach (var field in part.GetFields ()) {
-				if (field.FieldType == typeof (Sprite)) field.SetValue (component, new Sprite { name = name + "." + field.Name });
-				if (field.FieldType == typeof (AudioClip)) field.SetValue (component, new AudioClip { name = field.Name });
-			}
+			go.AddComponent (part, component => {
+				foreach (var field in part.GetFields ()) {
+					if (field.FieldType == typeof (Sprite)) field.SetValue (component, new Sprite { name = name + "." + field.Name });
+					if (field.FieldType == typeof (AudioClip)) field.SetValue (component, new AudioClip { name = field.Name });
+					if (field.FieldType == typeof (string)) field.SetValue (component, name + "." + field.Name);
+				}
+			});
 		}
 		return go;
 	}

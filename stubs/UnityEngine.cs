@@ -46,11 +46,13 @@ namespace UnityEngine
 
 		public T AddComponent<T> () where T : Component => (T)AddComponent (typeof (T));
 
-		public Component AddComponent (Type type)
+		// A scene's field values (fields, given by the host) go in before Awake, as Unity's do.
+		public Component AddComponent (Type type, Action<Component> fields = null)
 		{
 			var component = (Component)Activator.CreateInstance (type);
 			component.gameObject = this;
 			components.Add (component);
+			fields?.Invoke (component);
 			if (component is MonoBehaviour behaviour) Host.Call (behaviour, "Awake");
 			return component;
 		}

@@ -407,9 +407,9 @@ public class GameTests : IDisposable
 
 	[Theory]
 	[InlineData ("Android", "English", "PC", "ad ADG init")]
-	[InlineData ("IPhonePlayer", "Japanese", "iPad8,1", "ad Google load banner unexpected_platform SmartBanner Bottom")]
+	[InlineData ("IPhonePlayer", "Japanese", "iPad8,1", "ad Google load banner commons.ios_Banner SmartBanner Bottom")]
 	[InlineData ("IPhonePlayer", "Japanese", "iPhone12,1", "ad ADG init")]
-	[InlineData ("IPhonePlayer", "English", "iPhone12,1", "ad Google load banner unexpected_platform SmartBanner Bottom")]
+	[InlineData ("IPhonePlayer", "English", "iPhone12,1", "ad Google load banner commons.ios_Banner SmartBanner Bottom")]
 	[InlineData ("LinuxPlayer", "English", "PC", null)]
 	public void Start_up_sets_up_the_ads_of_the_platform (string platform, string language, string device, string banner)
 	{

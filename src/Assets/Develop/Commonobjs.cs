@@ -72,7 +72,7 @@ public class Commonobjs : MonoBehaviour {
 
     private void RequestBannerDefo()
     {
-        string adUnitId = "unexpected_platform";
+        string adUnitId = this.ios_Banner;
         this.bannerView = new BannerView(adUnitId, AdSize.SmartBanner, AdPosition.Bottom);
         AdRequest request = new AdRequest.Builder().Build();
         this.bannerView.LoadAd(request);
