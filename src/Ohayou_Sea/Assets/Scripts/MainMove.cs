@@ -9,7 +9,7 @@ public class MainMove : MonoBehaviour
 
 	private float longTapDuration = 0.6f;
 	private float lastTap;
-	private bool longTaFlg;
+	private bool longTapFlg;
 
 	private int SKbtnFlug;
 	private int TcolorbtnFlug;
@@ -194,24 +194,24 @@ public class MainMove : MonoBehaviour
 
 	void Update()
 	{
-		LongPressss ();
+		LongPress ();
 		if (Input.GetMouseButtonUp(0)){ //mouse is up 
-			longTaFlg = false;       
+			longTapFlg = false;       
 		}   
 	}
 
 	void LongPressCheck()
 	{
-		if (!longTaFlg) {
-			longTaFlg = true;
+		if (!longTapFlg) {
+			longTapFlg = true;
 			lastTap = Time.realtimeSinceStartup;
 		}
 	}
 
-	void LongPressss()
+	void LongPress()
 	{
-		if (longTaFlg && Time.realtimeSinceStartup - lastTap > longTapDuration) {
-			longTaFlg = false;
+		if (longTapFlg && Time.realtimeSinceStartup - lastTap > longTapDuration) {
+			longTapFlg = false;
 
 			if (Selectitem == 1) {
 				BigImageDokasu ();
