@@ -466,8 +466,8 @@ public class UIEventHandler : MonoBehaviour {
 	
 	
 	public void BigItemClick008() {
-		int goturuS = PlayerPrefs.GetInt("Item09");
-		if (goturuS == 2) {
+		int Item09 = PlayerPrefs.GetInt("Item09");
+		if (Item09 == 2) {
 			GameObject.Find ("SoundManegers").SendMessage ("SE_013");
 			PlayerPrefs.SetInt ("Item08", 3);
 			PlayerPrefs.SetInt ("Item09", 3);
@@ -481,8 +481,8 @@ public class UIEventHandler : MonoBehaviour {
 		}
 	}
 	public void BigItemClick009() {
-		int goturuS = PlayerPrefs.GetInt("Item08");
-		if (goturuS == 2) {
+		int Item08 = PlayerPrefs.GetInt("Item08");
+		if (Item08 == 2) {
 			GameObject.Find ("SoundManegers").SendMessage ("SE_013");
 			PlayerPrefs.SetInt ("Item08", 3);
 			PlayerPrefs.SetInt ("Item09", 3);
